@@ -4,6 +4,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
 {
     using System;
     using System.Linq;
+    using System.Runtime.CompilerServices;
     using Galmeria.Phoenix.ApplicationService.LoggingService;
     using Galmeria.Phoenix.BusinessLogic.ActionQueue;
     using Galmeria.Phoenix.BusinessLogic.Office;
@@ -36,19 +37,19 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         /// Runs the query on the calling thread, outside the queue, and writes debug log entries
         /// before and after. If the query throws, no end entry is logged.
         /// </summary>
-        protected TReturn ExecuteQuerySkipQueue<TReturn>(Func<T, TReturn> query, string callerName)
+        protected TReturn ExecuteQuerySkipQueue<TReturn>(Func<T, TReturn> query, [CallerMemberName] string memberName = null)
         {
             logging.LogMessage(
                 ActionQueue.LogCategory,
                 ApplicationService.LoggingService.Level.Debug,
-                "AQ-SKIP-QUEUE-START: " + this.wrappedName + "." + callerName);
+                "AQ-SKIP-QUEUE-START: " + this.wrappedName + "." + memberName);
 
             var returned = query(this.wrapped);
 
             logging.LogMessage(
                 ActionQueue.LogCategory,
                 ApplicationService.LoggingService.Level.Debug,
-                "AQ-SKIP-QUEUE-END: " + this.wrappedName + "." + callerName);
+                "AQ-SKIP-QUEUE-END: " + this.wrappedName + "." + memberName);
 
             return returned;
         }
@@ -57,18 +58,18 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         /// Blocks the caller until the queued query finishes. If called from a queue worker that
         /// must run this same item, the wait never returns.
         /// </summary>
-        protected TReturn ExecuteQueryOnQueue<TReturn>(string context, Func<T, TReturn> query, string callerName)
+        protected TReturn ExecuteQueryOnQueue<TReturn>(string context, Func<T, TReturn> methodCall, string queryName)
         {
-            return this.actionQueue.QueueFunction(context, () => query(this.wrapped), nameof(ExecuteQueryOnQueue)).Result;
+            return this.actionQueue.QueueFunction(context, () => methodCall(this.wrapped), nameof(ExecuteQueryOnQueue)).Result;
         }
 
         /// <summary>
         /// Returns as soon as the action is queued. Exceptions from the command are not seen by the
         /// caller.
         /// </summary>
-        protected void ExecuteCommandNoWait(string context, Action<T> command, string callerName)
+        protected void ExecuteCommandNoWait(string context, Action<T> methodCall, [CallerMemberName] string commandName = null)
         {
-            this.actionQueue.QueueAction(context, () => command(this.wrapped), nameof(ExecuteCommandNoWait));
+            this.actionQueue.QueueAction(context, () => methodCall(this.wrapped), nameof(ExecuteCommandNoWait));
         }
 
         /// <summary>
@@ -94,7 +95,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         /// <summary>
         /// Blocks until the queued command completes.
         /// </summary>
-        protected void ExecuteCommandWait(string context, Action<T> command, string callerName)
+        protected void ExecuteCommandWait(string context, Action<T> command, [CallerMemberName] string callerName = null)
         {
             this.actionQueue.QueueAction(context, () => command(this.wrapped), nameof(ExecuteCommandWait)).Wait();
         }

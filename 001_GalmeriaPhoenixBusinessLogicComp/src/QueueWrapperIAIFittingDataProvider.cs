@@ -10,7 +10,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
     /// </summary>
     public sealed class QueueWrapperIAIFittingDataProvider : BaseBusinessLogicQueueWrapper<IAIFittingDataProvider>, IAIFittingDataProvider
     {
-        public QueueWrapperIAIFittingDataProvider(IAIFittingDataProvider implementation, IActionQueue actionQueue, ILogging logging)
+        public QueueWrapperIAIFittingDataProvider(IAIFittingDataProvider implementation, IActionQueue actionQueue, ILogging<IAIFittingDataProvider> logging)
             : base(implementation, "Galmeria.Phoenix.BusinessLogic.AIFittingManager.IAIFittingDataProvider", "FS", actionQueue,
                 logging)
         {

@@ -2,7 +2,6 @@ using System;
 using Galmeria.Phoenix.ApplicationService.LoggingService;
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.BusinessLogic.AutoFit;
-using Galmeria.Phoenix.BusinessLogic.AutoFitManager;
 using Galmeria.Phoenix.BusinessLogic.ExternalMeasurementManager;
 using Galmeria.Phoenix.BusinessLogic.ExternalMeasurementManager.AutoFit;
 
@@ -42,73 +41,73 @@ public sealed class QueueWrapperIAutoFitManager : BaseBusinessLogicQueueWrapper<
     #region Commands
 
     /// <inheritdoc />
-    public void ApplyResults(string fittingSessionId, Sideable<CloseStatus> closeInfo) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.ApplyResults(fittingSessionId, closeInfo), memberName: nameof(ApplyResults));
+    public void ApplyResults(string fittingSessionId, Sideable<CloseStatus> closeInfo) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.ApplyResults(fittingSessionId, closeInfo), commandName: nameof(ApplyResults));
 
     /// <inheritdoc />
-    public void CloseProbeGuide(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.CloseProbeGuide(fittingSessionId), memberName: nameof(CloseProbeGuide));
+    public void CloseProbeGuide(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.CloseProbeGuide(fittingSessionId), commandName: nameof(CloseProbeGuide));
 
     /// <inheritdoc />
-    public void CloseSession(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.CloseSession(fittingSessionId), memberName: nameof(CloseSession));
+    public void CloseSession(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.CloseSession(fittingSessionId), commandName: nameof(CloseSession));
 
     /// <inheritdoc />
-    public void Connect(string fittingSessionId, RemModuleConfiguration remModuleConfiguration, RemProcedure procedure) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.Connect(fittingSessionId, remModuleConfiguration, procedure), memberName: nameof(Connect));
+    public void Connect(string fittingSessionId, RemModuleConfiguration remModuleConfiguration, RemProcedure procedure) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.Connect(fittingSessionId, remModuleConfiguration, procedure), commandName: nameof(Connect));
 
     /// <inheritdoc />
-    public void ContinueAutomaticAidedMeasurement(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.ContinueAutomaticAidedMeasurement(fittingSessionId), memberName: nameof(ContinueAutomaticAidedMeasurement));
+    public void ContinueAutomaticAidedMeasurement(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.ContinueAutomaticAidedMeasurement(fittingSessionId), commandName: nameof(ContinueAutomaticAidedMeasurement));
 
     /// <inheritdoc />
-    public void Disconnect(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.Disconnect(fittingSessionId), memberName: nameof(Disconnect));
+    public void Disconnect(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.Disconnect(fittingSessionId), commandName: nameof(Disconnect));
 
     /// <inheritdoc />
-    public void FinishAutoFit(string fittingSessionId, Sideable<bool> applyAutomatic, Sideable<bool> applyManual) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.FinishAutoFit(fittingSessionId, applyAutomatic, applyManual), memberName: nameof(FinishAutoFit));
+    public void FinishAutoFit(string fittingSessionId, Sideable<bool> applyAutomatic, Sideable<bool> applyManual) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.FinishAutoFit(fittingSessionId, applyAutomatic, applyManual), commandName: nameof(FinishAutoFit));
 
     /// <inheritdoc />
-    public void InitializeProbeGuide(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.InitializeProbeGuide(fittingSessionId), memberName: nameof(InitializeProbeGuide));
+    public void InitializeProbeGuide(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.InitializeProbeGuide(fittingSessionId), commandName: nameof(InitializeProbeGuide));
 
     /// <inheritdoc />
-    public void OpenSession(string fittingSessionId, RemProcedure remProcedure) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.OpenSession(fittingSessionId, remProcedure), memberName: nameof(OpenSession));
+    public void OpenSession(string fittingSessionId, RemProcedure remProcedure) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.OpenSession(fittingSessionId, remProcedure), commandName: nameof(OpenSession));
 
     /// <inheritdoc />
-    public void RemoveCorrection(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RemoveCorrection(fittingSessionId), memberName: nameof(RemoveCorrection));
+    public void RemoveCorrection(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RemoveCorrection(fittingSessionId), commandName: nameof(RemoveCorrection));
 
     /// <inheritdoc />
-    public void RemovePreviousMeasurements(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RemovePreviousMeasurements(fittingSessionId), memberName: nameof(RemovePreviousMeasurements));
+    public void RemovePreviousMeasurements(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RemovePreviousMeasurements(fittingSessionId), commandName: nameof(RemovePreviousMeasurements));
 
     /// <inheritdoc />
-    public void RequestTubeCalibration(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RequestTubeCalibration(fittingSessionId), memberName: nameof(RequestTubeCalibration));
+    public void RequestTubeCalibration(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RequestTubeCalibration(fittingSessionId), commandName: nameof(RequestTubeCalibration));
 
     /// <inheritdoc />
-    public void SetDefaultRationale(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetDefaultRationale(fittingSessionId), memberName: nameof(SetDefaultRationale));
+    public void SetDefaultRationale(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetDefaultRationale(fittingSessionId), commandName: nameof(SetDefaultRationale));
 
     /// <inheritdoc />
-    public void SetGainIsManuallyChanged(string fittingSessionId, StrictSide side) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetGainIsManuallyChanged(fittingSessionId, side), memberName: nameof(SetGainIsManuallyChanged));
+    public void SetGainIsManuallyChanged(string fittingSessionId, StrictSide side) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetGainIsManuallyChanged(fittingSessionId, side), commandName: nameof(SetGainIsManuallyChanged));
 
     /// <inheritdoc />
-    public void SetMeasurementMethod(string fittingSessionId, MeasurementMethod measurementMethod) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetMeasurementMethod(fittingSessionId, measurementMethod), memberName: nameof(SetMeasurementMethod));
+    public void SetMeasurementMethod(string fittingSessionId, MeasurementMethod measurementMethod) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetMeasurementMethod(fittingSessionId, measurementMethod), commandName: nameof(SetMeasurementMethod));
 
     /// <inheritdoc />
-    public void SetRationale(string fittingSessionId, AutoFitRationale autoFitRationale) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetRationale(fittingSessionId, autoFitRationale), memberName: nameof(SetRationale));
+    public void SetRationale(string fittingSessionId, AutoFitRationale autoFitRationale) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetRationale(fittingSessionId, autoFitRationale), commandName: nameof(SetRationale));
 
     /// <inheritdoc />
-    public void StartAidedMeasurement(string fittingSessionId, RemMeasurementConfiguration measurementConfiguration) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartAidedMeasurement(fittingSessionId, measurementConfiguration), memberName: nameof(StartAidedMeasurement));
+    public void StartAidedMeasurement(string fittingSessionId, RemMeasurementConfiguration measurementConfiguration) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartAidedMeasurement(fittingSessionId, measurementConfiguration), commandName: nameof(StartAidedMeasurement));
 
     /// <inheritdoc />
-    public void StartProbeGuideMeasurement(string fittingSessionId, StrictSide side) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartProbeGuideMeasurement(fittingSessionId, side), memberName: nameof(StartProbeGuideMeasurement));
+    public void StartProbeGuideMeasurement(string fittingSessionId, StrictSide side) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartProbeGuideMeasurement(fittingSessionId, side), commandName: nameof(StartProbeGuideMeasurement));
 
     /// <inheritdoc />
-    public void StartTubeCalibration(string fittingSessionId, StrictSide[] sidesToCalibrate) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartTubeCalibration(fittingSessionId, sidesToCalibrate), memberName: nameof(StartTubeCalibration));
+    public void StartTubeCalibration(string fittingSessionId, StrictSide[] sidesToCalibrate) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartTubeCalibration(fittingSessionId, sidesToCalibrate), commandName: nameof(StartTubeCalibration));
 
     /// <inheritdoc />
-    public void StartUnaidedMeasurement(string fittingSessionId, RemMeasurementConfiguration measurementConfiguration) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartUnaidedMeasurement(fittingSessionId, measurementConfiguration), memberName: nameof(StartUnaidedMeasurement));
+    public void StartUnaidedMeasurement(string fittingSessionId, RemMeasurementConfiguration measurementConfiguration) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StartUnaidedMeasurement(fittingSessionId, measurementConfiguration), commandName: nameof(StartUnaidedMeasurement));
 
     /// <inheritdoc />
-    public void StopMeasurement(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StopMeasurement(fittingSessionId), memberName: nameof(StopMeasurement));
+    public void StopMeasurement(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StopMeasurement(fittingSessionId), commandName: nameof(StopMeasurement));
 
     /// <inheritdoc />
-    public void StopProbeGuideMeasurement(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StopProbeGuideMeasurement(fittingSessionId), memberName: nameof(StopProbeGuideMeasurement));
+    public void StopProbeGuideMeasurement(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.StopProbeGuideMeasurement(fittingSessionId), commandName: nameof(StopProbeGuideMeasurement));
 
     /// <inheritdoc />
-    public void UpdateTargetGain(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.UpdateTargetGain(fittingSessionId), memberName: nameof(UpdateTargetGain));
+    public void UpdateTargetGain(string fittingSessionId) => ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.UpdateTargetGain(fittingSessionId), commandName: nameof(UpdateTargetGain));
 
     #endregion
 

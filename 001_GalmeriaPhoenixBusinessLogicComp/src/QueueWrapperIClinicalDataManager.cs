@@ -1,5 +1,5 @@
 #nullable enable
-using static Galmeria.Phoenix.CoreContracts.GeneratedFiles.PhoenixContractsMetadata;
+using System;
 
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.ApplicationService.LoggingService;

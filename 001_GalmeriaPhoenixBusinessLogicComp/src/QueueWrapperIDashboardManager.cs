@@ -14,7 +14,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         public QueueWrapperIDashboardManager(
             IDashboardManager implementation
             , IActionQueue actionQueue
-            , ILogging logging) : base(
+            , ILogging<IDashboardManager> logging) : base(
                 implementation
                 , "Galmeria.Phoenix.BusinessLogic.DashboardManager.IDashboardManager"
                 , "FS"

@@ -4,6 +4,7 @@ using System.Threading;
 using Galmeria.Phoenix.ApplicationService.LoggingService;
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.BusinessLogic.DemoFlex;
+using Galmeria.Phoenix.BusinessLogic.FirmwareUpgradeManager;
 
 using Galmeria.Phoenix;
 

@@ -1,37 +1,11 @@
 using System.Threading.Tasks;
-using Phoenix.ApplicationService.LoggingServiceInterface;
 using Galmeria.Phoenix.ApplicationService.LoggingService;
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.BusinessLogic.Composition;
 using Galmeria.Phoenix.BusinessLogic.DetectConnectManager;
-using Galmeria.Phoenix.Language.General;
-using Phoenix.CoreContracts.ConnectionCommon;
 using Galmeria.Phoenix.BusinessLogic.Composition.Wrappers;
-using Phoenix.BusinessLogic.BusinessLogicOrchestratorInterface;
-using Phoenix.BusinessLogic.OfficeInterface;
-using Phoenix.BusinessLogic.Office;
-using Galmeria.Language.GeneralGenericQueryObserving;
-using Callister;
-using Callister.Mapping;
-using Language.Delegates;
-using Galmeria.Language.ObservableObserver;
-using Galmeria.Language.SignalUpdater;
-using System.Reactive.Subjects;
-using Galmeria.Language;
-using Galmeria.Language.Async;
-using Galmeria.Language.DependencyInjection;
-using Phoenix.BusinessLogic.FitZoneEngineInterface;
-using Galmeria.Language.Metatype;
-using Language.Metatype;
-using Galmeria.PhoenixBusinessLogic.CommonInterfaces;
-using Galmeria.PhoenixBusinessLogic.PublicInterfaces;
-using Galmeria.Language.Reactive;
-using Phoenix.BusinessLogic.OfficeSideCasting;
-using Phoenix.BusinessLogic.Single;
-using Phoenix.BusinessLogic.Verification.RuntimeTypeChecking;
 using Galmeria.RemoteAssistance.CloudSessionInterface;
 using Galmeria.RemoteAssistance.IdentityClientInterface;
-using Galmeria.PhoenixBusinessLogic;
 
 namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
 {

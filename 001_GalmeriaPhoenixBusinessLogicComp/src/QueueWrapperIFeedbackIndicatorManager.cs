@@ -1,5 +1,4 @@
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
-using Galmeria.Phoenix.BusinessLogic.BusinessLogicCore;
 using Galmeria.Phoenix.BusinessLogic.FeedbackIndicatorManager;
 
 namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers

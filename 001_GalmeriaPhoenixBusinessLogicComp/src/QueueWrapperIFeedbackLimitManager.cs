@@ -63,7 +63,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         /// <summary>
         /// Both overloads share one logged name, so log lines alone do not tell which overload ran.
         /// </summary>
-        public void RemoveRestorePoint(string fittingSessionId, Galmeria.Phoenix.Sideable<Galmeria.Phoenix.ProgramSlot[]> programs)
+        public void RemoveRestorePoint(string fittingSessionId, Galmeria.Phoenix.Sideable<global::ProgramSlot[]> programs)
         {
             ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RemoveRestorePoint(fittingSessionId, programs), nameof(RemoveRestorePoint));
         }
@@ -78,7 +78,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
             ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.RestoreOriginalGain(fittingSessionId, sides), nameof(RestoreOriginalGain));
         }
 
-        public void SetRestorePoint(string fittingSessionId, Galmeria.Phoenix.Sideable<Galmeria.Phoenix.ProgramSlot[]> programs)
+        public void SetRestorePoint(string fittingSessionId, Galmeria.Phoenix.Sideable<global::ProgramSlot[]> programs)
         {
             ExecuteCommandNoWait(GetContext(fittingSessionId), x => x.SetRestorePoint(fittingSessionId, programs), nameof(SetRestorePoint));
         }
@@ -106,7 +106,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         /// Unlike most getters elsewhere, this one waits on the queue, so the source it returns
         /// includes any SetSource already queued.
         /// </summary>
-        public Galmeria.Phoenix.BusinessLogic.FeedbackLimitManager.FeedbackLimitSource GetSource(string fittingSessionId, Galmeria.Phoenix.StrictSide side, Galmeria.Phoenix.ProgramSlot program)
+        public Galmeria.Phoenix.BusinessLogic.FeedbackLimitManager.FeedbackLimitSource GetSource(string fittingSessionId, Galmeria.Phoenix.StrictSide side, global::ProgramSlot program)
         {
             return ExecuteQueryOnQueue(GetContext(fittingSessionId), x => x.GetSource(fittingSessionId, side, program), nameof(GetSource));
         }

@@ -4,6 +4,7 @@ using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.BusinessLogic.EventBroker;
 using Galmeria.Phoenix.ApplicationService.LoggingService;
 using Galmeria.Phoenix.BusinessLogic.AutoFit;
+using static Galmeria.Phoenix.BusinessLogic.Composition.Wrappers.QueueWrapper;
 
 namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
 {

@@ -1,35 +1,14 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Phoenix.ApplicationService.LoggingServiceInterface;
 using Galmeria.Phoenix.ApplicationService.LoggingService;
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.BusinessLogic.Composition;
 using Galmeria.Phoenix.BusinessLogic.FirmwareUpgrade;
 using Galmeria.Phoenix.BusinessLogic.FirmwareUpgradeManager.HIUpgrade;
-using Galmeria.Phoenix.Language.General;
-using Galmeria.Language.GeneralGenericQueryObserving;
-using Callister;
-using Callister.Mapping;
-using Language.Delegates;
-using Galmeria.Language.ObservableObserver;
-using Galmeria.Language.SignalUpdater;
-using System.Reactive.Subjects;
-using Galmeria.Language;
-using Galmeria.Language.Async;
-using Galmeria.Language.DependencyInjection;
-using Phoenix.BusinessLogic.FitZoneEngineInterface;
-using Galmeria.Language.Metatype;
-using Language.Metatype;
-using Galmeria.PhoenixBusinessLogic.CommonInterfaces;
-using Galmeria.PhoenixBusinessLogic.PublicInterfaces;
-using Galmeria.Language.Reactive;
-using Phoenix.BusinessLogic.OfficeSideCasting;
-using Phoenix.BusinessLogic.Single;
-using Phoenix.BusinessLogic.Verification.RuntimeTypeChecking;
+using Galmeria.Phoenix.BusinessLogic.FirmwareUpgradeManager;
 using Galmeria.RemoteAssistance.CloudSessionInterface;
 using Galmeria.RemoteAssistance.IdentityClientInterface;
-using Galmeria.PhoenixBusinessLogic;
 
 namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
 {

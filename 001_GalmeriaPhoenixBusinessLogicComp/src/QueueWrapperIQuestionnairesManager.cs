@@ -1,5 +1,4 @@
 #nullable enable
-using static Galmeria.Phoenix.CoreContracts.GeneratedFiles.PhoenixContractsMetadata;
 
 using Galmeria.Phoenix.BusinessLogic.ActionQueue;
 using Galmeria.Phoenix.ApplicationService.LoggingService;

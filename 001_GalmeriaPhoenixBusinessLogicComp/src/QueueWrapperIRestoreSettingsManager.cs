@@ -8,7 +8,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         IRestoreSettingsManager
     {
         public QueueWrapperIRestoreSettingsManager(IRestoreSettingsManager implementation, IActionQueue actionQueue,
-            ILogging logging) : base(
+            ILogging<IRestoreSettingsManager> logging) : base(
                 implementation, "Galmeria.Phoenix.BusinessLogic.RestoreSettingsManager.IRestoreSettingsManager", "FS",
                 actionQueue, logging)
         {

@@ -3,9 +3,9 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
     /// <summary>
     /// A wrapper class that implements the SessionManager interface through an <see cref="Galmeria.Phoenix.BusinessLogic.ActionQueue.IActionQueue" />.
     /// </summary>
-    /// <seealso cref="Galmeria.Phoenix.BusinessLogic.Composition.BaseBusinessLogicQueueWrapper{T}" />
+    /// <seealso cref="Galmeria.Phoenix.BusinessLogic.Composition.Wrappers.BaseBusinessLogicQueueWrapper{T}" />
     /// <seealso cref="Galmeria.Phoenix.BusinessLogic.SessionManager.ISessionManager" />
-    public sealed class QueueWrapperISessionManager : Galmeria.Phoenix.BusinessLogic.Composition.BaseBusinessLogicQueueWrapper<Galmeria.Phoenix.BusinessLogic.SessionManager.ISessionManager>, Galmeria.Phoenix.BusinessLogic.SessionManager.ISessionManager
+    public sealed class QueueWrapperISessionManager : Galmeria.Phoenix.BusinessLogic.Composition.Wrappers.BaseBusinessLogicQueueWrapper<Galmeria.Phoenix.BusinessLogic.SessionManager.ISessionManager>, Galmeria.Phoenix.BusinessLogic.SessionManager.ISessionManager
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="QueueWrapperISessionManager" /> class.

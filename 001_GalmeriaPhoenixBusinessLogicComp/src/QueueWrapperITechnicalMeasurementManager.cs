@@ -4,7 +4,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
     /// Routes technical measurement calls through the shared action queue: setting changes are
     /// queued without waiting, and reads run at once.
     /// </summary>
-    public sealed class QueueWrapperITechnicalMeasurementManager : Galmeria.Phoenix.BusinessLogic.Composition.BaseBusinessLogicQueueWrapper<Galmeria.Phoenix.BusinessLogic.TechnicalMeasurementManager.ITechnicalMeasurementManager>, Galmeria.Phoenix.BusinessLogic.TechnicalMeasurementManager.ITechnicalMeasurementManager
+    public sealed class QueueWrapperITechnicalMeasurementManager : Galmeria.Phoenix.BusinessLogic.Composition.Wrappers.BaseBusinessLogicQueueWrapper<Galmeria.Phoenix.BusinessLogic.TechnicalMeasurementManager.ITechnicalMeasurementManager>, Galmeria.Phoenix.BusinessLogic.TechnicalMeasurementManager.ITechnicalMeasurementManager
     {
         /// <summary>
         /// The interface name and the "FS" tag are handed to the base class together with the queue

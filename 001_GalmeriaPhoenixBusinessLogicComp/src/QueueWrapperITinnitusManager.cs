@@ -4,7 +4,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
     /// Routes tinnitus calls through the shared action queue; almost every method is a query that
     /// skips the queue.
     /// </summary>
-    public sealed class QueueWrapperITinnitusManager : Galmeria.Phoenix.BusinessLogic.Composition.BaseBusinessLogicQueueWrapper<Galmeria.Phoenix.BusinessLogic.TinnitusManager.ITinnitusManager>, Galmeria.Phoenix.BusinessLogic.TinnitusManager.ITinnitusManager
+    public sealed class QueueWrapperITinnitusManager : Galmeria.Phoenix.BusinessLogic.Composition.Wrappers.BaseBusinessLogicQueueWrapper<Galmeria.Phoenix.BusinessLogic.TinnitusManager.ITinnitusManager>, Galmeria.Phoenix.BusinessLogic.TinnitusManager.ITinnitusManager
     {
         /// <summary>
         /// The interface name and the "FS" tag are passed to the base class like in the other

@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic.AIFittingManager;
+
+public interface IAIFittingDataProvider
+{
+    string GetAnonymizedSessionData(string sessionId);
+}

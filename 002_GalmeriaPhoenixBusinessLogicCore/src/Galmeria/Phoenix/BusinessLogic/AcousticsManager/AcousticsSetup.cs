@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.AcousticsManager;
+
+public class AcousticsSetup
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.AutoFit;
+
+public class AutoFitCapability
+{
+}

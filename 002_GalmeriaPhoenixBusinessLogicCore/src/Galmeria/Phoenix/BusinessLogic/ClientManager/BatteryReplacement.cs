@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.ClientManager;
+
+public class BatteryReplacement
+{
+}

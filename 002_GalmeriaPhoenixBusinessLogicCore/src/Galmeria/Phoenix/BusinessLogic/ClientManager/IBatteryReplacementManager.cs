@@ -1,0 +1,10 @@
+namespace Galmeria.Phoenix.BusinessLogic.ClientManager;
+
+public interface IBatteryReplacementManager
+{
+    bool IsBatteryNumberValid(string batterySerialNumber);
+
+    void SaveBatteryReplacement(string fittingSessionId, Sideable<string> newBatterySerialNumbers);
+
+    BatteryReplacement[] GetBatteryReplacementHistory(string fittingSessionId);
+}

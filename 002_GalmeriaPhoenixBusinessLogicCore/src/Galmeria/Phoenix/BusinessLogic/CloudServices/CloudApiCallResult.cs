@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.CloudServices;
+
+public class CloudApiCallResult<T>
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.CoreDump;
+
+public class CoreDumpData
+{
+}

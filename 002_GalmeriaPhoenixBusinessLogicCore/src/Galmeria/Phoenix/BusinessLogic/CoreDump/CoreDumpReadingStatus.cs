@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.CoreDump;
+
+public enum CoreDumpReadingStatus
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.DashboardManager.Models;
+
+public class PhoneNumber
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.DemoFlex;
+
+public class PricePointDetails
+{
+}

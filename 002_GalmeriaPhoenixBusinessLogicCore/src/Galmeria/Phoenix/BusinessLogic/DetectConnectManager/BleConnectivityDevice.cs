@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.DetectConnectManager;
+
+public class BleConnectivityDevice
+{
+}

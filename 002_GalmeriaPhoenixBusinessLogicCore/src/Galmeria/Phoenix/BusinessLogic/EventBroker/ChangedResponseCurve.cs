@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.EventBroker;
+
+public class ChangedResponseCurve
+{
+}

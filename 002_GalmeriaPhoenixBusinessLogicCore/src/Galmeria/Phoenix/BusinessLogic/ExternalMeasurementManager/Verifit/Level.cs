@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.ExternalMeasurementManager.Verifit;
+
+public class Level
+{
+}

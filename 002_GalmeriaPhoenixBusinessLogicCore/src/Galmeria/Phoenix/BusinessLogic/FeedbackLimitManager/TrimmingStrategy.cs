@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.FeedbackLimitManager;
+
+public class TrimmingStrategy
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.FeedbackMeasurementManager;
+
+public class MeasurementState
+{
+}

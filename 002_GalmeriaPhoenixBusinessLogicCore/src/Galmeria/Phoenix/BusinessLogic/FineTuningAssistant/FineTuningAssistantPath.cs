@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.FineTuningAssistant;
+
+public class FineTuningAssistantPath
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.FirmwareUpgrade;
+
+public class UpgradeCommunicationMedium
+{
+}

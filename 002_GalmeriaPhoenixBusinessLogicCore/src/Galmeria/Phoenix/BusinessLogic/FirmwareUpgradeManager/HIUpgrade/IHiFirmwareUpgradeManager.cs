@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.FirmwareUpgradeManager.HIUpgrade;
+
+public interface IHiFirmwareUpgradeManager : IHiFirmwareUpgradeManagerBase<string, UnitType>
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.FirmwareUpgradeManager;
+
+public enum UpdateMode
+{
+}

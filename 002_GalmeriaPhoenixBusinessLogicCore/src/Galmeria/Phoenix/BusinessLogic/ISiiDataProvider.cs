@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic;
+
+public interface ISiiDataProvider
+{
+    SiiMeasurement[] GetSiiMeasurements(string fittingSessionId);
+}

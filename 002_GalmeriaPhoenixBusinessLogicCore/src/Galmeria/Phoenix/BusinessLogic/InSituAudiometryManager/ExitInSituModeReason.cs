@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.InSituAudiometryManager;
+
+public enum ExitInSituModeReason
+{
+}

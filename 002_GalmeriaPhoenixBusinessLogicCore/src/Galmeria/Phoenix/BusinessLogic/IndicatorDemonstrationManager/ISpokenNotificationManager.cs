@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.IndicatorDemonstrationManager;
+
+public interface ISpokenNotificationManager : ISpokenNotificationManagerBase<string, UnitType>
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.IndicatorDemonstrationManager;
+
+public enum NotificationType
+{
+}

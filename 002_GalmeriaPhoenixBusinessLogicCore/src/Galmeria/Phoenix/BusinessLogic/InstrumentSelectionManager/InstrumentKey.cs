@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.InstrumentSelectionManager;
+
+public class InstrumentKey
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.MemoryDataManager;
+
+public class SoundEqualizerData
+{
+}

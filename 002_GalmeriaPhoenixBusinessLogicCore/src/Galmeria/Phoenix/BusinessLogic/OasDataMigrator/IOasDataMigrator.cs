@@ -1,0 +1,8 @@
+using Galmeria.Office.DataProvider;
+
+namespace Galmeria.Phoenix.BusinessLogic.OasDataMigrator;
+
+public interface IOasDataMigrator
+{
+    ConnectionKey Destination { get; }
+}

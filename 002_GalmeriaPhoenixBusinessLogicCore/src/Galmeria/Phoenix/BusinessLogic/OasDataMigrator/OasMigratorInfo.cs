@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.OasDataMigrator;
+
+public class OasMigratorInfo
+{
+}

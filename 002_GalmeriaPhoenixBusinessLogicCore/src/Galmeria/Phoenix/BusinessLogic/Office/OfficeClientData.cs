@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeClientData
+{
+    public OfficeClientSummary? Summary { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeClientId
+{
+    public OfficeConnectionKey? ConnectionKey { get; set; }
+}

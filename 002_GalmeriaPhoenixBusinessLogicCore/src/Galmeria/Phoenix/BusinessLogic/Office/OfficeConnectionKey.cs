@@ -1,0 +1,8 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeConnectionKey
+{
+    public string? ConnectionData { get; set; }
+
+    public int ModuleId { get; set; }
+}

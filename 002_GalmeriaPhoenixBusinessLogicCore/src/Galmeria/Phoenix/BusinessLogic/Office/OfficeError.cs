@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeError
+{
+}

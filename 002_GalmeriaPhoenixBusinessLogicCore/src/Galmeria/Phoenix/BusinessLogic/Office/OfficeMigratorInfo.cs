@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeMigratorInfo
+{
+    public OfficeMigratorId? MigratorId { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeSessionId
+{
+    public OfficeClientId? ClientId { get; set; }
+}

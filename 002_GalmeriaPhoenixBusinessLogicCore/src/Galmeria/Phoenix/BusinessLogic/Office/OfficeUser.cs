@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix.BusinessLogic.Office;
+
+public class OfficeUser
+{
+    public OfficeUserId? UserId { get; set; }
+}

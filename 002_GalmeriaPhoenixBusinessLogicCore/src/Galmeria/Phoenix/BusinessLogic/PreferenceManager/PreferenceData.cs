@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.PreferenceManager;
+
+public class PreferenceData
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.ResponseManager;
+
+public class SupportedResponseCurves
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.SessionManager;
+
+public class OfficeAudiogramDifferencesSummary
+{
+}

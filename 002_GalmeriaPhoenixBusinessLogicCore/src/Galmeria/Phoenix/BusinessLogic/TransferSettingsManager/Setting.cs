@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.TransferSettingsManager;
+
+public class Setting
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix.BusinessLogic.TrimmerManager;
+
+public class MatrixTrimmer<T>
+{
+}

@@ -1,0 +1,5 @@
+namespace Galmeria.Phoenix;
+
+public class StrictSide
+{
+}

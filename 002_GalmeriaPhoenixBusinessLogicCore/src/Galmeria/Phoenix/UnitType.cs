@@ -1,0 +1,6 @@
+namespace Galmeria.Phoenix;
+
+public enum UnitType
+{
+    Value,
+}
