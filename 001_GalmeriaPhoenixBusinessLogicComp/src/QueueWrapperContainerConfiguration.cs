@@ -34,16 +34,21 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
     using Galmeria.Phoenix.BusinessLogic.TrimmerManager;
     using Galmeria.Phoenix.BusinessLogic.UndoRedoManager;
     /// <summary>
-    /// Configures 54 services, which will be queue-synchronized. Service must be resolved as the unqueued interface and get wrapped in the queued interface.
+    /// Configures 57 services, which will be queue-synchronized. Service must be resolved as the unqueued interface and get wrapped in the queued interface.
     /// </summary>
     public sealed class QueueWrapperContainerConfiguration
     {
         /// <summary>
-        /// Registration of the 54 queue-synchronized services.
+        /// Registration of the 57 queue-synchronized services.
         /// </summary>
         /// <param name="builder">Where to register the services.</param>
         public void Configure(DryIoc.IRegistrator builder)
         {
+            builder.Register(typeof(Galmeria.Phoenix.BusinessLogic.AIFittingManager.IAIFittingDataProvider), DryIoc.DelegateFactory.Of(new DryIoc.FactoryDelegate((DryIoc.IResolverContext r) =>
+            {
+                return new QueueWrapperIAIFittingDataProvider(
+                    r.Resolve<Galmeria.Phoenix.BusinessLogic.AIFittingManager.IAIFittingDataProvider>(serviceKey: "Implementation", ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.BusinessLogic.ActionQueue.IActionQueue>(ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.ApplicationService.LoggingService.ILogging<Galmeria.Phoenix.BusinessLogic.AIFittingManager.IAIFittingDataProvider>>(ifUnresolved: DryIoc.IfUnresolved.Throw));
+            }), DryIoc.Reuse.Singleton));
             // The wrapper is registered without a key, so this is what a plain Resolve of
             // IBusinessLogicOrchestrator returns. The inner service is fetched by the key
             // "Implementation". That key is what keeps this factory from resolving itself: if the
@@ -88,6 +93,11 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
             {
                 return new QueueWrapperICoreDumpFlowProcessor(
                     r.Resolve<Galmeria.Phoenix.BusinessLogic.CoreDumpLoggingManager.ICoreDumpFlowProcessor>(serviceKey: "Implementation", ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.BusinessLogic.ActionQueue.IActionQueue>(ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.ApplicationService.LoggingService.ILogging<Galmeria.Phoenix.BusinessLogic.CoreDumpLoggingManager.ICoreDumpFlowProcessor>>(ifUnresolved: DryIoc.IfUnresolved.Throw));
+            }), DryIoc.Reuse.Singleton));
+            builder.Register(typeof(Galmeria.Phoenix.BusinessLogic.DashboardManager.IDashboardManager), DryIoc.DelegateFactory.Of(new DryIoc.FactoryDelegate((DryIoc.IResolverContext r) =>
+            {
+                return new QueueWrapperIDashboardManager(
+                    r.Resolve<Galmeria.Phoenix.BusinessLogic.DashboardManager.IDashboardManager>(serviceKey: "Implementation", ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.BusinessLogic.ActionQueue.IActionQueue>(ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.ApplicationService.LoggingService.ILogging<Galmeria.Phoenix.BusinessLogic.DashboardManager.IDashboardManager>>(ifUnresolved: DryIoc.IfUnresolved.Throw));
             }), DryIoc.Reuse.Singleton));
             builder.Register(typeof(Galmeria.Phoenix.BusinessLogic.DemoFlex.IDemoFlexManager), DryIoc.DelegateFactory.Of(new DryIoc.FactoryDelegate((DryIoc.IResolverContext r) =>
             {
@@ -252,6 +262,11 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
                 return new QueueWrapperIResponseManager(
                     r.Resolve<Galmeria.Phoenix.BusinessLogic.ResponseManager.IResponseManager>(serviceKey: "Implementation", ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.BusinessLogic.ActionQueue.IActionQueue>(ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.ApplicationService.LoggingService.ILogging<Galmeria.Phoenix.BusinessLogic.ResponseManager.IResponseManager>>(ifUnresolved: DryIoc.IfUnresolved.Throw));
             }), DryIoc.Reuse.Singleton), serviceKey: "ServiceWrapperForCache");
+            builder.Register(typeof(Galmeria.Phoenix.BusinessLogic.RestoreSettingsManager.IRestoreSettingsManager), DryIoc.DelegateFactory.Of(new DryIoc.FactoryDelegate((DryIoc.IResolverContext r) =>
+            {
+                return new QueueWrapperIRestoreSettingsManager(
+                    r.Resolve<Galmeria.Phoenix.BusinessLogic.RestoreSettingsManager.IRestoreSettingsManager>(serviceKey: "Implementation", ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.BusinessLogic.ActionQueue.IActionQueue>(ifUnresolved: DryIoc.IfUnresolved.Throw),r.Resolve<Galmeria.Phoenix.ApplicationService.LoggingService.ILogging<Galmeria.Phoenix.BusinessLogic.RestoreSettingsManager.IRestoreSettingsManager>>(ifUnresolved: DryIoc.IfUnresolved.Throw));
+            }), DryIoc.Reuse.Singleton));
             // Keyed "ServiceWrapperForCache". A plain Resolve of ISessionManager does not reach
             // this wrapper.
             builder.Register(typeof(Galmeria.Phoenix.BusinessLogic.SessionManager.ISessionManager), DryIoc.DelegateFactory.Of(new DryIoc.FactoryDelegate((DryIoc.IResolverContext r) =>
