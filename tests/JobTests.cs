@@ -204,7 +204,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             container.RegisterService(Recorder.For<ICoreDumpFlowProcessor>(out var processor));
             var flow = container.Resolve<ICoreDumpFlowProcessor>();
             var release = new ManualResetEventSlim();
-            container.Resolve<IActionQueue>().QueueAction("job8", release.Wait, "earlier work");
+            var earlier = container.Resolve<IActionQueue>().QueueAction("job8", release.Wait, "earlier work");
 
             var started = Caller.Run(() => flow.StartCoreDumpFlow("job8"));
 
@@ -212,6 +212,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             Assert.False(started.IsCompleted);
             release.Set();
             await started.WaitAsync(Patience);
+            Assert.True(earlier.IsCompleted);
             Assert.Equal("job8", processor.Calls.Single().Args[0]);
 
             var read = CoreDumpDataReadResult.ReadSucceeded(new CoreDumpData());

@@ -4,5 +4,5 @@ namespace Galmeria.Phoenix.BusinessLogic.OasDataMigrator;
 
 public interface IOasDataMigrator
 {
-    ConnectionKey Destination { get; }
+    ConnectionKey Destination { get; set; }
 }
