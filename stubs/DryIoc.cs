@@ -35,7 +35,7 @@ namespace DryIoc
     {
         protected Factory(IReuse reuse)
         {
-            this.Reuse = reuse ?? DryIoc.Reuse.Transient;
+            this.Reuse = reuse;
         }
 
         public IReuse Reuse { get; }
@@ -50,7 +50,7 @@ namespace DryIoc
         private DelegateFactory(FactoryDelegate factoryDelegate, IReuse reuse)
             : base(reuse)
         {
-            this.factoryDelegate = factoryDelegate ?? throw new ArgumentNullException(nameof(factoryDelegate));
+            this.factoryDelegate = factoryDelegate;
         }
 
         public static DelegateFactory Of(FactoryDelegate factoryDelegate, IReuse reuse)
@@ -76,7 +76,7 @@ namespace DryIoc
         public ReflectionFactory(Type implementationType, IReuse reuse)
             : base(reuse)
         {
-            this.implementationType = implementationType ?? throw new ArgumentNullException(nameof(implementationType));
+            this.implementationType = implementationType;
         }
 
         internal override object Create(Container container, Type serviceType)
@@ -112,14 +112,9 @@ namespace DryIoc
 
         public void Register(Type serviceType, Factory factory, object serviceKey = null)
         {
-            if (serviceType == null)
-            {
-                throw new ArgumentNullException(nameof(serviceType));
-            }
-
             lock (this.sync)
             {
-                this.registrations.Add(new Registration(serviceType, serviceKey, factory ?? throw new ArgumentNullException(nameof(factory))));
+                this.registrations.Add(new Registration(serviceType, serviceKey, factory));
             }
         }
 

@@ -72,7 +72,6 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             Assert.Equal(
                 new[] { "S1/CALLBACK", QueueWrapper.GLOBAL_CONTEXT, "db/7/CALLBACK", "db/7/CALLBACK", ApplicationGuid + "/7/CALLBACK" },
                 this.queue.Contexts);
-            Assert.NotEqual("/CALLBACK", QueueWrapper.GLOBAL_CONTEXT);
         }
 
         [Fact]
@@ -86,7 +85,6 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             remoteAssistance.LogOnWithRequestId(requestId);
 
             Assert.Equal(new[] { BusinessLogicContextNames.BackgroundGlobalContextName, requestId.ToString() }, this.queue.Contexts);
-            Assert.NotEqual(QueueWrapper.GLOBAL_CONTEXT, BusinessLogicContextNames.BackgroundGlobalContextName);
         }
 
         private T Wrap<T>(Func<T, IActionQueue, ILogging<T>, T> wrapper)

@@ -1,7 +1,7 @@
 namespace Galmeria.Phoenix.BusinessLogic.Composition;
 
 /// <summary>
-/// Marks a queue wrapper that exposes its service under another interface than the one it wraps.
+/// Marks a queue wrapper that serves its service under more than one interface.
 /// </summary>
 public interface IRemappableService
 {
