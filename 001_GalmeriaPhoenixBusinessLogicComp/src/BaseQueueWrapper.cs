@@ -261,7 +261,8 @@ namespace Galmeria.Phoenix.BusinessLogic.Composition.Wrappers
         protected string GetContextCore(string prefix, OfficeConnectionKey connectionKey)
         {
             // Keyed by ConnectionData and ModuleId, so an Office connection key maps to
-            // "ConnectionData/ModuleId".
+            // "ConnectionData/ModuleId". The key holds no ApplicationGuid, so this context is not
+            // the "ApplicationGuid/ModuleId" one of the connection parameters that Connect uses.
             return connectionKey.ConnectionData + "/" + connectionKey.ModuleId;
         }
 
