@@ -1,6 +1,6 @@
 // Stand-in for the remote-assistance SDK and its sign-in client, which are outside code that no
 // package registry serves here. It holds only the types that CloudTransportExportsProvider names:
-// interfaces with no members, and classes that keep their constructor arguments and do nothing
+// interfaces with no members, and classes that take their constructor arguments and do nothing
 // else. No cloud session, transport or sign-in takes place.
 namespace GALMERIA.RemoteAssistance.Common
 {
@@ -75,19 +75,7 @@ namespace Galmeria.RemoteAssistance.CloudTransport
             Lazy<IRemoteAssistanceCloudSessionConfiguration> configuration,
             object options)
         {
-            this.Logger = logger;
-            this.IdentityTokenProvider = identityTokenProvider;
-            this.Configuration = configuration;
-            this.Options = options;
         }
-
-        public ILogger Logger { get; }
-
-        public Lazy<IIdentityTokenProvider> IdentityTokenProvider { get; }
-
-        public Lazy<IRemoteAssistanceCloudSessionConfiguration> Configuration { get; }
-
-        public object Options { get; }
     }
 }
 
@@ -140,25 +128,7 @@ namespace Galmeria.RemoteAssistance.IdentityClient
             ILogoutHelper logoutHelper,
             IResetPasswordDelegate resetPasswordDelegate)
         {
-            this.Logger = logger;
-            this.IdentityProviderFactory = identityProviderFactory;
-            this.LogOnCallbacks = logOnCallbacks;
-            this.Configuration = configuration;
-            this.LogoutHelper = logoutHelper;
-            this.ResetPasswordDelegate = resetPasswordDelegate;
         }
-
-        public ILogger Logger { get; }
-
-        public IB2CIdentityProviderFactory IdentityProviderFactory { get; }
-
-        public IEnumerable<Lazy<IRemoteAssistanceCloudSessionLogOnCallbacks>> LogOnCallbacks { get; }
-
-        public IRemoteAssistanceCloudSessionConfiguration Configuration { get; }
-
-        public ILogoutHelper LogoutHelper { get; }
-
-        public IResetPasswordDelegate ResetPasswordDelegate { get; }
     }
 
     public sealed class B2CIdentityProviderFactory : IB2CIdentityProviderFactory
@@ -167,13 +137,7 @@ namespace Galmeria.RemoteAssistance.IdentityClient
             Lazy<IWindowToPlatformParametersAdapter> platformParametersAdapter,
             IRemoteAssistanceCloudSessionConfiguration configuration)
         {
-            this.PlatformParametersAdapter = platformParametersAdapter;
-            this.Configuration = configuration;
         }
-
-        public Lazy<IWindowToPlatformParametersAdapter> PlatformParametersAdapter { get; }
-
-        public IRemoteAssistanceCloudSessionConfiguration Configuration { get; }
     }
 }
 
@@ -186,13 +150,7 @@ namespace Galmeria.RemoteAssistance.IdentityClient.Identity
     {
         public IdentityManagement(Lazy<IIdentityProvider> identityProvider, Lazy<IB2CIdentityProviderFactory> identityProviderFactory)
         {
-            this.IdentityProvider = identityProvider;
-            this.IdentityProviderFactory = identityProviderFactory;
         }
-
-        public Lazy<IIdentityProvider> IdentityProvider { get; }
-
-        public Lazy<IB2CIdentityProviderFactory> IdentityProviderFactory { get; }
     }
 }
 
