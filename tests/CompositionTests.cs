@@ -23,15 +23,15 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
     using Xunit;
 
     /// <summary>
-    /// One test for each job of the library, run as its caller runs it.
+    /// One test for each thing the library offers its caller, run as its caller runs it.
     /// </summary>
-    public class JobTests
+    public class CompositionTests
     {
         private static readonly TimeSpan Patience = TimeSpan.FromSeconds(10);
         private static readonly string[] CachedWrappers = { "IInstrumentSelectionSupport", "IProgramManager", "IResponseManager", "ISessionManager", "ITrimmerManager" };
 
         [Fact]
-        public void Job1_each_wrapped_service_resolves_to_one_queue_wrapper_around_the_callers_service()
+        public void Each_wrapped_service_resolves_to_one_queue_wrapper_around_the_callers_service()
         {
             var container = Composed.Container();
             var wrappers = typeof(ContainerConfiguration).Assembly.GetTypes()
@@ -59,7 +59,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
         }
 
         [Fact]
-        public async Task Job2_session_commands_run_in_call_order_off_the_callers_thread_while_a_skip_queue_query_answers_at_once()
+        public async Task Session_commands_run_in_call_order_off_the_callers_thread_while_a_skip_queue_query_answers_at_once()
         {
             var container = Composed.Container();
             var release = new ManualResetEventSlim();
@@ -84,10 +84,10 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
                 caller = Thread.CurrentThread;
                 foreach (var option in options)
                 {
-                    acoustics.SetAcousticOption("job2", new StrictSide(), option);
+                    acoustics.SetAcousticOption("session-2", new StrictSide(), option);
                 }
 
-                return acoustics.AreAcousticsVerified("job2");
+                return acoustics.AreAcousticsVerified("session-2");
             });
 
             Assert.True(await calling.WaitAsync(Patience));
@@ -102,7 +102,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
         }
 
         [Fact]
-        public void Job3_an_async_command_returns_at_once_and_holds_the_session_until_its_task_ends()
+        public void An_async_command_returns_at_once_and_holds_the_session_until_its_task_ends()
         {
             var container = Composed.Container();
             var connecting = new TaskCompletionSource<bool>();
@@ -110,8 +110,8 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
                 (name, args) => name == "Connect" ? connecting.Task : null));
             var connect = container.Resolve<IConnectManager>();
 
-            Assert.Equal(UnitType.Value, connect.Connect("job3", new CommunicationMedium(), true));
-            connect.Retry("job3");
+            Assert.Equal(UnitType.Value, connect.Connect("session-3", new CommunicationMedium(), true));
+            connect.Retry("session-3");
 
             Assert.True(service.WaitFor("Connect"));
             Assert.IsAssignableFrom<IQueueExclusivityContext>(service.Calls[0].Args[0]);
@@ -121,26 +121,26 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
         }
 
         [Fact]
-        public async Task Job4_a_cross_session_command_runs_only_after_the_work_queued_before_it_on_the_first_session()
+        public async Task A_cross_session_command_runs_only_after_the_work_queued_before_it_on_the_first_session()
         {
             var container = Composed.Container();
             container.RegisterService(Recorder.For<IRestoreSettingsManager>(out var service));
             var restore = container.Resolve<IRestoreSettingsManager>();
             var release = new ManualResetEventSlim();
-            var earlier = container.Resolve<IActionQueue>().QueueAction("job4-source", release.Wait, "earlier work");
+            var earlier = container.Resolve<IActionQueue>().QueueAction("source-session", release.Wait, "earlier work");
 
-            var copy = Caller.Run(() => restore.CopyInstrumentConfiguration("job4-source", "job4-destination", new StrictSide()));
+            var copy = Caller.Run(() => restore.CopyInstrumentConfiguration("source-session", "destination-session", new StrictSide()));
 
             Assert.True(service.StaysWithout("CopyInstrumentConfiguration"));
             Assert.False(copy.IsCompleted);
             release.Set();
             await copy.WaitAsync(Patience);
             Assert.True(earlier.IsCompleted);
-            Assert.Equal(new object[] { "job4-source", "job4-destination" }, service.Calls.Single().Args.Take(2));
+            Assert.Equal(new object[] { "source-session", "destination-session" }, service.Calls.Single().Args.Take(2));
         }
 
         [Fact]
-        public void Job5_office_calls_run_in_order_per_office_connection()
+        public void Office_calls_run_in_order_per_office_connection()
         {
             var container = Composed.Container();
             container.RegisterService(Recorder.For<IOfficeClientManager>(out var clients));
@@ -148,11 +148,11 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             var clientManager = container.Resolve<IOfficeClientManager>();
             var userManager = container.Resolve<IOfficeUserManager>();
             var release = new ManualResetEventSlim();
-            container.Resolve<IActionQueue>().QueueAction("job5/7", release.Wait, "earlier work");
-            var clientId = new OfficeClientId { ConnectionKey = new OfficeConnectionKey { ConnectionData = "job5", ModuleId = 7 } };
+            container.Resolve<IActionQueue>().QueueAction("connection/7", release.Wait, "earlier work");
+            var clientId = new OfficeClientId { ConnectionKey = new OfficeConnectionKey { ConnectionData = "connection", ModuleId = 7 } };
 
             clientManager.SetActiveClient(clientId);
-            userManager.GetUserIds(new OfficeConnectionKey { ConnectionData = "job5", ModuleId = 8 });
+            userManager.GetUserIds(new OfficeConnectionKey { ConnectionData = "connection", ModuleId = 8 });
 
             Assert.True(users.WaitFor("GetUserIds"));
             Assert.True(clients.StaysWithout("SetActiveClient"));
@@ -161,16 +161,16 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
         }
 
         [Fact]
-        public void Job6_events_run_in_order_on_their_callback_context_apart_from_the_sessions_commands()
+        public void Events_run_in_order_on_their_callback_context_apart_from_the_sessions_commands()
         {
             var container = Composed.Container();
             container.RegisterService(Recorder.For<IFittingEngineEventBroker>(out var listener), "FittingEngineAggregating");
             var broker = container.Resolve<IFittingEngineEventBroker>();
             var release = new ManualResetEventSlim();
-            container.Resolve<IActionQueue>().QueueAction("job6", release.Wait, "session command");
+            container.Resolve<IActionQueue>().QueueAction("session-6", release.Wait, "session command");
 
-            broker.AcousticsVerified("job6");
-            broker.ClientAgeChanged("job6");
+            broker.AcousticsVerified("session-6");
+            broker.ClientAgeChanged("session-6");
             broker.AvailableInstrumentsChanged();
 
             Assert.True(listener.WaitFor("AvailableInstrumentsChanged"));
@@ -182,7 +182,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
         }
 
         [Fact]
-        public void Job7_remote_assistance_exports_share_their_instances()
+        public void Remote_assistance_exports_share_their_instances()
         {
             var container = Composed.Container();
             container.RegisterService(Recorder.For<IRemoteAssistanceCloudSessionConfiguration>(out _), null);
@@ -198,22 +198,22 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
         }
 
         [Fact]
-        public async Task Job8_the_core_dump_flow_returns_after_it_ran_behind_the_sessions_queued_work()
+        public async Task The_core_dump_flow_returns_after_it_ran_behind_the_sessions_queued_work()
         {
             var container = Composed.Container();
             container.RegisterService(Recorder.For<ICoreDumpFlowProcessor>(out var processor));
             var flow = container.Resolve<ICoreDumpFlowProcessor>();
             var release = new ManualResetEventSlim();
-            var earlier = container.Resolve<IActionQueue>().QueueAction("job8", release.Wait, "earlier work");
+            var earlier = container.Resolve<IActionQueue>().QueueAction("session-8", release.Wait, "earlier work");
 
-            var started = Caller.Run(() => flow.StartCoreDumpFlow("job8"));
+            var started = Caller.Run(() => flow.StartCoreDumpFlow("session-8"));
 
             Assert.True(processor.StaysWithout("StartCoreDumpFlow"));
             Assert.False(started.IsCompleted);
             release.Set();
             await started.WaitAsync(Patience);
             Assert.True(earlier.IsCompleted);
-            Assert.Equal("job8", processor.Calls.Single().Args[0]);
+            Assert.Equal("session-8", processor.Calls.Single().Args[0]);
 
             var read = CoreDumpDataReadResult.ReadSucceeded(new CoreDumpData());
             var failed = CoreDumpDataReadResult.ReadFailed("no dump");
