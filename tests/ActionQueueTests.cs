@@ -13,7 +13,6 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
     /// </summary>
     public class ActionQueueTests
     {
-        private static readonly TimeSpan Patience = TimeSpan.FromSeconds(10);
         private readonly ActionQueue queue = new ActionQueue();
 
         [Fact]
@@ -30,7 +29,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
                 return Thread.CurrentThread;
             }, "item")).ToList();
 
-            var threads = await Task.WhenAll(items).WaitAsync(Patience);
+            var threads = await Task.WhenAll(items).WaitAsync(Recorder.Patience);
 
             Assert.Equal(Enumerable.Range(0, 50), ran);
             Assert.False(overlapped);
@@ -43,11 +42,11 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             var release = new ManualResetEventSlim();
             var blocked = this.queue.QueueAction("blocked", release.Wait, "block");
 
-            await this.queue.QueueFunction("free", () => 1, "other").WaitAsync(Patience);
+            await this.queue.QueueFunction("free", () => 1, "other").WaitAsync(Recorder.Patience);
 
             Assert.False(blocked.IsCompleted);
             release.Set();
-            await blocked.WaitAsync(Patience);
+            await blocked.WaitAsync(Recorder.Patience);
         }
 
         [Fact]
@@ -65,7 +64,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             };
 
             release.Set();
-            await Task.WhenAll(items).WaitAsync(Patience);
+            await Task.WhenAll(items).WaitAsync(Recorder.Patience);
 
             Assert.Equal(new[] { "urgent", "urgent too", "first", "second" }, ran);
         }
@@ -85,8 +84,8 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             Assert.False(((IAsyncResult)next).AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(200)));
             pending.SetResult(true);
 
-            Assert.True(await next.WaitAsync(Patience));
-            await asyncItem.WaitAsync(Patience);
+            Assert.True(await next.WaitAsync(Recorder.Patience));
+            await asyncItem.WaitAsync(Recorder.Patience);
             Assert.NotNull(held);
         }
 
@@ -99,7 +98,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             var throwingAsync = this.queue.QueueAsyncAction("failing", () => throw thrown, "throwing async");
             var next = this.queue.QueueFunction("failing", () => 42, "next");
 
-            Assert.Equal(42, await next.WaitAsync(Patience));
+            Assert.Equal(42, await next.WaitAsync(Recorder.Patience));
             Assert.Same(thrown, await Assert.ThrowsAsync<InvalidOperationException>(() => failing));
             Assert.Same(thrown, await Assert.ThrowsAsync<InvalidOperationException>(() => failingAsync));
             Assert.Same(thrown, await Assert.ThrowsAsync<InvalidOperationException>(() => throwingAsync));

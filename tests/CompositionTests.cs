@@ -27,7 +27,6 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
     /// </summary>
     public class CompositionTests
     {
-        private static readonly TimeSpan Patience = TimeSpan.FromSeconds(10);
         private static readonly string[] CachedWrappers = { "IInstrumentSelectionSupport", "IProgramManager", "IResponseManager", "ISessionManager", "ITrimmerManager" };
 
         [Fact]
@@ -90,7 +89,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
                 return acoustics.AreAcousticsVerified("session-2");
             });
 
-            Assert.True(await calling.WaitAsync(Patience));
+            Assert.True(await calling.WaitAsync(Recorder.Patience));
             release.Set();
             Assert.True(service.WaitFor("SetAcousticOption", 3));
             var commands = service.Calls.Where(c => c.Name == "SetAcousticOption").ToList();
@@ -134,7 +133,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             Assert.True(service.StaysWithout("CopyInstrumentConfiguration"));
             Assert.False(copy.IsCompleted);
             release.Set();
-            await copy.WaitAsync(Patience);
+            await copy.WaitAsync(Recorder.Patience);
             Assert.True(earlier.IsCompleted);
             Assert.Equal(new object[] { "source-session", "destination-session" }, service.Calls.Single().Args.Take(2));
         }
@@ -211,7 +210,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             Assert.True(processor.StaysWithout("StartCoreDumpFlow"));
             Assert.False(started.IsCompleted);
             release.Set();
-            await started.WaitAsync(Patience);
+            await started.WaitAsync(Recorder.Patience);
             Assert.True(earlier.IsCompleted);
             Assert.Equal("session-8", processor.Calls.Single().Args[0]);
 

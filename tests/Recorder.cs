@@ -32,7 +32,11 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
     /// </summary>
     public class Recorder : DispatchProxy
     {
-        private static readonly TimeSpan Patience = TimeSpan.FromSeconds(10);
+        /// <summary>
+        /// How long a test waits for work that should happen.
+        /// </summary>
+        public static readonly TimeSpan Patience = TimeSpan.FromSeconds(10);
+
         private readonly List<RecordedCall> calls = new List<RecordedCall>();
 
         public Func<string, object[], object> Handler { get; set; }

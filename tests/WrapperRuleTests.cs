@@ -19,7 +19,6 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
     /// </summary>
     public class WrapperRuleTests
     {
-        private static readonly TimeSpan Patience = TimeSpan.FromSeconds(10);
         private readonly ActionQueue queue = new ActionQueue();
 
         [Fact]
@@ -45,7 +44,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
 
             Assert.True(service.StaysWithout("CanTrim"));
             release.Set();
-            Assert.True(await query.WaitAsync(Patience));
+            Assert.True(await query.WaitAsync(Recorder.Patience));
             Assert.Equal(new[] { "AcceptTrimming", "CanTrim" }, service.Calls.Select(c => c.Name));
 
             sessions.CloseSession("rules");
@@ -78,7 +77,7 @@ namespace Galmeria.Phoenix.BusinessLogic.Tests
             Assert.True(listener.StaysWithout("AutoFitProbeGuideValue"));
             Assert.False(probe.IsCompleted);
             release.Set();
-            await probe.WaitAsync(Patience);
+            await probe.WaitAsync(Recorder.Patience);
 
             Assert.Equal(
                 new[] { "AcousticsVerified", "FeedbackMeasurementAborted", "ClientAgeChanged", "AutoFitProbeGuideValue" },
